@@ -53,3 +53,10 @@ namespace Renraro.APIService.Model
 	}
 
 }
+
+namespace Renraro.Model.AuditLog
+{
+	public enum AuditSource
+	{
+	}
+}
